@@ -96,16 +96,25 @@ namespace UnityEngine {
 	public class Transform : Component, IEnumerable {
 		private readonly List<Transform> children = new List<Transform> ();
 
-		public Vector3 position { get; set; }
+		private Vector3 localPosition;
+
+		// A child moves with its parent.
+		public Vector3 position {
+			get { return parent == null ? localPosition : parent.position + localPosition; }
+			set { localPosition = parent == null ? value : value - parent.position; }
+		}
 
 		public Vector3 eulerAngles { get; private set; }
 
 		public Transform parent { get; private set; }
 
+		// The object keeps where it is on the screen.
 		public void SetParent (Transform newParent) {
+			Vector3 stays = position;
 			parent?.children.Remove (this);
 			parent = newParent;
 			newParent?.children.Add (this);
+			position = stays;
 		}
 
 		public void Rotate (float xAngle, float yAngle, float zAngle) {
@@ -149,6 +158,14 @@ namespace UnityEngine {
 			this.x = x;
 			this.y = y;
 			this.z = z;
+		}
+
+		public static Vector3 operator + (Vector3 a, Vector3 b) {
+			return new Vector3 (a.x + b.x, a.y + b.y, a.z + b.z);
+		}
+
+		public static Vector3 operator - (Vector3 a, Vector3 b) {
+			return new Vector3 (a.x - b.x, a.y - b.y, a.z - b.z);
 		}
 	}
 
