@@ -59,6 +59,21 @@ public class anaSahneTestleri {
 	}
 
 	[Fact]
+	public void Fransizca_DersteYalnizFransizcaKelimelerGosterilir () {
+		AnaSahneyiAc ();
+		Oynatici.Komut ("Fransiz");
+		Assert.Same (kelimelerIcın.kelimelerKod2Fransiz1, anaSahneIcin.kelimelerForKod2);
+
+		bolumBirIcin ders = bolumBirTestleri.DersiAc ();
+		Oynatici.Komut ("wait 245");
+		string[] fransizca = kelimelerIcın.kelimelerFransiz1.Concat (kelimelerIcın.kelimelerFransiz2).ToArray ();
+		for (int kare = 0; kare < 5500; kare++) {
+			Oynatici.Kare ();
+			Assert.Contains (ders.degisenSayiVeKelimeler.GetComponentInChildren<Text> ().text, fransizca);
+		}
+	}
+
+	[Fact]
 	public void DilSeciciAcilir () {
 		anaSahneIcin ana = AnaSahneyiAc ();
 		Oynatici.Komut ("SecilenDilAcilis");

@@ -362,9 +362,9 @@ public class anaSahneIcin : MonoBehaviour {
 		}
 		if (diller == 6) {
 			secilenDilButtonu.transform.GetComponent<Image>().sprite = FransizFlag;
-			kelimeler1 = kelimelerIcın.kelimelerEn1;
-			kelimeler2 = kelimelerIcın.kelimelerEn2;
-			kelimelerForKod2 = kelimelerIcın.kelimelerKod2En1;
+			kelimeler1 = kelimelerIcın.kelimelerFransiz1;
+			kelimeler2 = kelimelerIcın.kelimelerFransiz2;
+			kelimelerForKod2 = kelimelerIcın.kelimelerKod2Fransiz1;
 			btnTr.transform.GetComponent<Image> ().color = new Color32 (255, 255, 255, 68);
 			btnUSA.transform.GetComponent<Image> ().color = new Color32 (255, 255, 255, 68);
 			btnJaponya.transform.GetComponent<Image> ().color = new Color32 (255, 255, 255, 68);
