@@ -46,10 +46,7 @@ namespace UnityEngine {
 		}
 	}
 
-	public class Behaviour : Component {
-	}
-
-	public class MonoBehaviour : Behaviour {
+	public class MonoBehaviour : Component {
 	}
 
 	public class GameObject : Object {
@@ -205,7 +202,7 @@ namespace UnityEngine {
 	public class Sprite : Object {
 	}
 
-	public class Animation : Behaviour {
+	public class Animation : Component {
 		// Stand-in record of the clip that plays, null when none; the default clip is "default".
 		public string clipPlaying { get; private set; }
 
