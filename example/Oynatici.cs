@@ -12,7 +12,13 @@ using UnityEngine.UI;
 
 public static class Oynatici {
 
-	private const float kareSuresi = 0.02f;
+	// Unity's fixed step: a frame runs as many FixedUpdate steps as its time holds, then Update once.
+	private const float sabitAdim = 0.02f;
+
+	// A frame's time: 0.02 s, unless a test takes a phone's other frame rates.
+	public static float kareSuresi = 0.02f;
+
+	private static float birikenZaman;
 
 	private static readonly Vector3 ekranOrtasi = new Vector3 (400, 240, 0);
 
@@ -129,22 +135,28 @@ public static class Oynatici {
 		return nesne;
 	}
 
-	// One frame: a scene asked for is loaded first, then Start for the scripts that have not started, then FixedUpdate.
+	// One frame: a scene asked for is loaded first, then Start for the scripts that have not started, then FixedUpdate, then Update.
 	public static void Kare () {
 		if (SceneManager.sceneAsked != null) {
 			int no = SceneManager.sceneAsked.Value;
 			SceneManager.sceneAsked = null;
 			SahneYukle (no);
 		}
-		Time.deltaTime = kareSuresi;
 		Time.frameCount++;
 		foreach (MonoBehaviour betik in betikler.ToArray ()) {
 			if (baslamayanlar.Remove (betik)) {
 				Cagir (betik, "Start");
 			}
 		}
+		for (birikenZaman += kareSuresi; birikenZaman > sabitAdim - 0.0001f; birikenZaman -= sabitAdim) {
+			Time.deltaTime = sabitAdim;
+			foreach (MonoBehaviour betik in betikler.ToArray ()) {
+				Cagir (betik, "FixedUpdate");
+			}
+		}
+		Time.deltaTime = kareSuresi;
 		foreach (MonoBehaviour betik in betikler.ToArray ()) {
-			Cagir (betik, "FixedUpdate");
+			Cagir (betik, "Update");
 		}
 	}
 

@@ -124,7 +124,7 @@ public class bolumBirIcin : MonoBehaviour
 		transform.GetComponent<admob> ().ShowBanner ();
 	}
 
-	void FixedUpdate ()
+	void Update ()
 	{
 		if (Input.GetKeyDown (KeyCode.Escape)) {
 
@@ -133,6 +133,10 @@ public class bolumBirIcin : MonoBehaviour
 			DevamEtDurdurButtonu ();
 
 		}
+	}
+
+	void FixedUpdate ()
+	{
 
 		if (oyunuDurdur == false) {
 			degismeZamani += Time.deltaTime;

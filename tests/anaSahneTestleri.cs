@@ -95,6 +95,13 @@ public class anaSahneTestleri {
 
 		Oynatici.Komut ("Escape");
 		Assert.True (ana.panel.activeInHierarchy);
+		Oynatici.Komut ("CikisHayir");
+
+		// A frame of 0.01 s after a whole step runs no fixed step: the key still opens the panel.
+		Oynatici.kareSuresi = 0.01f;
+		Oynatici.Komut ("Escape");
+		Oynatici.kareSuresi = 0.02f;
+		Assert.True (ana.panel.activeInHierarchy);
 		Assert.False (Oynatici.Komut ("CikisEvet"));
 		Application.quitAsked = false;
 	}

@@ -72,9 +72,16 @@ public class bolumBirTestleri {
 		Assert.Same (ders.devamResmi, ders.devamEtdurdurButtonu.GetComponent<Image> ().sprite);
 
 		Oynatici.Komut ("Escape");
+		Oynatici.Komut ("wait 1");
 		Assert.True (ders.sliderForGeriSayim.value < kalan);
 		Assert.False (ders.anaSahneButtonu.gameObject.activeInHierarchy);
 		Assert.Same (ders.durResmi, ders.devamEtdurdurButtonu.GetComponent<Image> ().sprite);
+
+		// A frame of 0.04 s runs two fixed steps: the key still pauses once.
+		Oynatici.kareSuresi = 0.04f;
+		Oynatici.Komut ("Escape");
+		Oynatici.kareSuresi = 0.02f;
+		Assert.Same (ders.devamResmi, ders.devamEtdurdurButtonu.GetComponent<Image> ().sprite);
 	}
 
 	[Fact]

@@ -417,11 +417,14 @@ public class anaSahneIcin : MonoBehaviour {
 			GetComponent<admob> ().ShowBanner ();
 		}
 
-	void FixedUpdate () {
+	void Update () {
 		if (Input.GetKeyDown(KeyCode.Escape))
 		{
 			Cikis ();
 		}
+	}
+
+	void FixedUpdate () {
 		bolumDortZaman += Time.deltaTime;
 		zaman += Time.deltaTime;
 		zaman2 += Time.deltaTime;
