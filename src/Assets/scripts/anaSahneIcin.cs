@@ -11,7 +11,7 @@ public class anaSahneIcin : MonoBehaviour {
 	public Sprite USAFlag;
 	public Sprite FransizFlag;
 
-	private int animKontrolu = new int();
+	private int animKontrolu;
 	private int arttir2 = 1;
 	private int arttir = 1;
 	private int bolumDortArttir = 1;
