@@ -178,11 +178,11 @@ public class bolumBirIcin : MonoBehaviour
 		}
 	}
 
-	void IlkAcilis (float degismeZamanii)
+	void IlkAcilis (float bolumSuresi)
 	{
 		geriSayimTexti.text = anaSahneIcin.geriSayimTexti;
 
-		if (degismeZamani > degismeZamanii) {
+		if (degismeZamani > bolumSuresi) {
 			ilkAcilis = false;
 			dersBoyuAcik = true; 
 			birinciBolum = true; 
@@ -190,7 +190,7 @@ public class bolumBirIcin : MonoBehaviour
 		}
 	}
 
-	void BirinciBolum (float degismeZamanii)
+	void BirinciBolum (float bolumSuresi)
 	{
 		sliderForGeriSayim.transform.gameObject.SetActive (true);
 		bitisTexti.transform.gameObject.SetActive (false);
@@ -201,14 +201,14 @@ public class bolumBirIcin : MonoBehaviour
 			degisenSayiVeKelimeler.GetComponentInChildren<Text> ().text = "" + Random.Range (0, 99);
 			zaman = 0;
 		}
-		if (degismeZamani > degismeZamanii) {
+		if (degismeZamani > bolumSuresi) {
 			birinciBolum = false;
 			ikinciBolum = true;
 			degismeZamani = 0;
 		}
 	}
 
-	void IkinciBolum (float degismeZamanii)
+	void IkinciBolum (float bolumSuresi)
 	{
 		if (zaman > 0.4f) {
 			degisenSayiVeKelimeler.transform.position = new Vector3 (
@@ -219,7 +219,7 @@ public class bolumBirIcin : MonoBehaviour
 			zaman = 0;
 		}
 
-		if (degismeZamani > degismeZamanii) {
+		if (degismeZamani > bolumSuresi) {
 			ikinciBolum = false;
 			ucuncuBolum = true;
 			degismeZamani = 0;
@@ -227,7 +227,7 @@ public class bolumBirIcin : MonoBehaviour
 	}
 
 
-	void UcuncuBolum (float degismeZamanii)
+	void UcuncuBolum (float bolumSuresi)
 	{
 		if (zaman > 0.7f) {
 			degisenSayiVeKelimeler.transform.position = ilkPozisyon;
@@ -237,14 +237,14 @@ public class bolumBirIcin : MonoBehaviour
 
 		}
 
-		if (degismeZamani > degismeZamanii) {
+		if (degismeZamani > bolumSuresi) {
 			ucuncuBolum = false;
 			dorduncuBolum = true;
 			degismeZamani = 0;
 		}
 	}
 
-	void DorduncuBolum (float degismeZamanii)
+	void DorduncuBolum (float bolumSuresi)
 	{
 		if (zaman > 0.6f) {
 			degisenSayiVeKelimeler.transform.position = new Vector3 (
@@ -255,14 +255,14 @@ public class bolumBirIcin : MonoBehaviour
 			zaman = 0;
 		}
 
-		if (degismeZamani > degismeZamanii) {
+		if (degismeZamani > bolumSuresi) {
 			dorduncuBolum = false;
 			besinciBolum = true;
 			degismeZamani = 0;
 		}
 	}
 
-	void BesinciBolum (float degismeZamanii)
+	void BesinciBolum (float bolumSuresi)
 	{
 		
 		if (zaman > 0.2f) {
@@ -271,14 +271,14 @@ public class bolumBirIcin : MonoBehaviour
 			zaman = 0;
 		}
 
-		if (degismeZamani > degismeZamanii) {
+		if (degismeZamani > bolumSuresi) {
 			besinciBolum = false;
 			altinciBolum = true;
 			degismeZamani = 0;
 		}
 	}
 
-	void AltinciBolum (float degismeZamanii)
+	void AltinciBolum (float bolumSuresi)
 	{
 		if (zaman > 0.4f) {
 			degisenSayiVeKelimeler.transform.position = new Vector3 (
@@ -289,14 +289,14 @@ public class bolumBirIcin : MonoBehaviour
 			zaman = 0;
 		}
 
-		if (degismeZamani > degismeZamanii) {
+		if (degismeZamani > bolumSuresi) {
 			altinciBolum = false;
 			yedinciBolum = true;
 			degismeZamani = 0;
 		}
 	}
 
-	void YedinciBolum (float degismeZamanii)
+	void YedinciBolum (float bolumSuresi)
 	{
 		degisenSayiVeKelimeler.transform.gameObject.SetActive (false);
 		resim.transform.gameObject.SetActive (true);
@@ -318,7 +318,7 @@ public class bolumBirIcin : MonoBehaviour
 			plusForTopAndDaire = 1;
 			zaman = 0;
 		}
-		if (degismeZamani > degismeZamanii) {
+		if (degismeZamani > bolumSuresi) {
 			plusForTopAndDaire = 1;
 			yedinciBolum = false;
 			sekizinciBolum = true;
@@ -326,7 +326,7 @@ public class bolumBirIcin : MonoBehaviour
 		}
 	}
 
-	void SekizinciBolum (float degismeZamanii)
+	void SekizinciBolum (float bolumSuresi)
 	{
 		degisenSayiVeKelimeler.transform.gameObject.SetActive (false);
 		resim.transform.gameObject.SetActive (true);
@@ -356,14 +356,14 @@ public class bolumBirIcin : MonoBehaviour
 			plusForTopAndDaire = 1;
 			zaman = 0;
 		}
-		if (degismeZamani > degismeZamanii) {
+		if (degismeZamani > bolumSuresi) {
 			sekizinciBolum = false;
 			dokuzuncuBolum = true;
 			degismeZamani = 0;
 		}
 	}
 
-	void DokuzuncuBolum (float donusHizi, float degismeZamanii)
+	void DokuzuncuBolum (float donusHizi, float bolumSuresi)
 	{
 		
 		resim.transform.GetComponent<Image> ().sprite = daire;
@@ -391,7 +391,7 @@ public class bolumBirIcin : MonoBehaviour
 		}
 			
 
-		if (degismeZamani > degismeZamanii) {
+		if (degismeZamani > bolumSuresi) {
 			transform.GetComponent<admob> ().ShowFullAds ();
 			degismeZamani = 0;
 			nokta.transform.gameObject.SetActive (false);
