@@ -12,8 +12,8 @@ public class anaSahneIcin : MonoBehaviour {
 	public Sprite FransizFlag;
 
 	private int animKontrolu;
-	private int arttir2 = 1;
-	private int arttir = 1;
+	private int bolumIkiArttir = 1;
+	private int bolumBirArttir = 1;
 	private int bolumDortArttir = 1;
 	private int bolumDortTekInt = 1;
 	public Image topAnimiIcin;
@@ -71,9 +71,9 @@ public class anaSahneIcin : MonoBehaviour {
 	private int rastgeleLikeIcin;
 	private int diller;
 
-	private float zaman;
+	private float bolumIkiZaman;
 	private float bolumGecmeZamani;
-	private float zaman2;
+	private float bolumBirZaman;
 	private float bolumDortZaman;
 
 	private bool BaslaAnim1Icin;
@@ -426,8 +426,8 @@ public class anaSahneIcin : MonoBehaviour {
 
 	void FixedUpdate () {
 		bolumDortZaman += Time.deltaTime;
-		zaman += Time.deltaTime;
-		zaman2 += Time.deltaTime;
+		bolumIkiZaman += Time.deltaTime;
+		bolumBirZaman += Time.deltaTime;
 		diller = PlayerPrefs.GetInt ("diller");
 		Debug.Log ("dil" + diller);
 		DilAyari ();
@@ -618,56 +618,56 @@ public class anaSahneIcin : MonoBehaviour {
 	}
 		
 	private void BaslaAnim1(){
-		if (zaman2 > 0.4f && arttir == 1) {
+		if (bolumBirZaman > 0.4f && bolumBirArttir == 1) {
 			topAnimiIcin.transform.position = solUst.transform.position;
 			bolumBirAnimTexti.text = "" + Random.Range (9, 99);
-			arttir++;
-			zaman2 = 0;
+			bolumBirArttir++;
+			bolumBirZaman = 0;
 		} else
-		if (zaman2 > 0.4f && arttir == 2) {
+		if (bolumBirZaman > 0.4f && bolumBirArttir == 2) {
 			topAnimiIcin.transform.position = sagUst.transform.position;
 			bolumBirAnimTexti.text = "" + Random.Range (99, 999);
-			arttir++;
-			zaman2 = 0;
+			bolumBirArttir++;
+			bolumBirZaman = 0;
 		}else
-		if (zaman2 > 0.4f && arttir == 3) {
+		if (bolumBirZaman > 0.4f && bolumBirArttir == 3) {
 			topAnimiIcin.transform.position = solAlt.transform.position;
 			bolumBirAnimTexti.text = "" + Random.Range (999, 9999);
-			arttir++;
-			zaman2 = 0;
+			bolumBirArttir++;
+			bolumBirZaman = 0;
 		}else
-		if (zaman2 > 0.4f && arttir == 4) {
+		if (bolumBirZaman > 0.4f && bolumBirArttir == 4) {
 			topAnimiIcin.transform.position = sagAlt.transform.position;
 			bolumBirAnimTexti.text = "" + Random.Range (9999, 99999);
-			zaman2 = 0;
-			arttir = 1;
+			bolumBirZaman = 0;
+			bolumBirArttir = 1;
 		}
 	}
 
 	private void BaslaAnim2(){
-		if (zaman > 0.4f && arttir2 == 1) {
+		if (bolumIkiZaman > 0.4f && bolumIkiArttir == 1) {
 			bolumIkiAnimTexti1.text = "" + Random.Range (9, 99);
 			bolumIkiAnimTexti2.text = "" + Random.Range (9, 99);
-			arttir2++;
-			zaman = 0;
+			bolumIkiArttir++;
+			bolumIkiZaman = 0;
 		}else
-		if (zaman > 0.4f && arttir2 == 2) {
+		if (bolumIkiZaman > 0.4f && bolumIkiArttir == 2) {
 			bolumIkiAnimTexti1.text = "" + Random.Range (99, 999);
 			bolumIkiAnimTexti2.text = "" + Random.Range (99, 999);
-			arttir2++;
-			zaman = 0;
+			bolumIkiArttir++;
+			bolumIkiZaman = 0;
 		}else
-		if (zaman > 0.4f && arttir2 == 3) {
+		if (bolumIkiZaman > 0.4f && bolumIkiArttir == 3) {
 			bolumIkiAnimTexti1.text = "" + Random.Range (999, 9999);
 			bolumIkiAnimTexti2.text = "" + Random.Range (999, 9999);
-			arttir2++;
-			zaman = 0;
+			bolumIkiArttir++;
+			bolumIkiZaman = 0;
 		}else
-		if (zaman > 0.4f && arttir2 == 4) {
+		if (bolumIkiZaman > 0.4f && bolumIkiArttir == 4) {
 			bolumIkiAnimTexti1.text = "" + Random.Range (9999, 99999);
 			bolumIkiAnimTexti2.text = "" + Random.Range (9999, 99999);
-			arttir2 = 1;
-			zaman = 0;
+			bolumIkiArttir = 1;
+			bolumIkiZaman = 0;
 		}
 	}
 		
