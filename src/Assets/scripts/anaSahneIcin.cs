@@ -80,7 +80,7 @@ public class anaSahneIcin : MonoBehaviour {
 	private bool BaslaAnim2Icin;
 	private bool BaslaAnim3Icin;
 
-	private float gecisIcinn;
+	private float gecisIcin;
 
 	public void SecilenDilAcilis(){
 		secilenDilAnim.transform.GetComponent<Animation>().Play ("secilenDilButtonuAnim");
